@@ -21,12 +21,29 @@ public static class LoadEditorResource
     }
 
     /// <summary>
-    /// Currently always returns null, whatever path is given.
+    /// Path is relative to Application.dataPath and carries no extension. Hits and misses are both
+    /// cached, so a missing asset is looked up only once.
     /// </summary>
     public static UnityEngine.Object LoadEditorModelResources(string path)
     {
         UnityEngine.Object result = null;
-
+        if (TempAssetEditorDic.TryGetValue(path, out result) || EmptyAssetPath.Contains(path))
+        {
+            return result;
+        }
+        string extension = GetAssetExtension(path);
+        if (!string.IsNullOrEmpty(extension))
+        {
+            result = UnityEditor.AssetDatabase.LoadAssetAtPath("Assets" + path + extension, typeof(UnityEngine.Object));
+        }
+        if (result == null)
+        {
+            EmptyAssetPath.Add(path);
+        }
+        else
+        {
+            TempAssetEditorDic[path] = result;
+        }
         return result;
     }
 

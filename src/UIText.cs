@@ -172,7 +172,7 @@ public class UIText : Text
         textStr = ConvertText(textStr);
         if (this.text != textStr)
         {
-            this.text = textStr;
+            base.text = textStr;
         }
     }
     public string ConvertText(string mtext)
@@ -207,7 +207,7 @@ public class UIText : Text
     {
         if (this.text != mOldText)
         {
-            this.text = mOldText;
+            base.text = mOldText;
         }
     }
     /// <summary>

@@ -7,3 +7,16 @@ using XLua;
 /// </summary>
 [CSharpCallLua]
 public delegate void LuaCallByGoDelegate(LuaComponent go);
+
+/// <summary>
+/// A separate type from the other callbacks, so xLua bridges it on its own.
+/// </summary>
+[CSharpCallLua]
+public delegate void CallLuaWithScrollFlowItem( UI_Control_ScrollFlow_Item go);
+
+/// <summary>
+/// An item of a scroll-flow list; the delegates above hand it to Lua.
+/// </summary>
+public class UI_Control_ScrollFlow_Item : MonoBehaviour
+{
+}

@@ -297,6 +297,11 @@ public class DelegateBridge : DelegateBridgeBase
 			return new ValviRia.Game.GamePause.PauseDelegate(__Gen_Delegate_Imp0);
 		}
 		
+		if (type == typeof(CallByMainThird.CallBackFun))
+		{
+			return new CallByMainThird.CallBackFun(__Gen_Delegate_Imp0);
+		}
+		
 		if (type == typeof(System.Action))
 		{
 			return new System.Action(__Gen_Delegate_Imp0);

@@ -19,9 +19,8 @@ namespace XLua
             private static void Init(LuaEnv luaenv, ObjectTranslator translator)
             {
                 // The unqualified translator.Get is a method group. For each call the compiler
-                // picks the Get overload whose out parameter matches the type argument, so every
-                // type registered here needs its own Get(IntPtr, int, out T) overload on this
-                // class, or the line will not compile.
+                // infers the type argument of the one generic Get<T>(IntPtr, int, out T) from the
+                // registered type, so a new line here needs no Get of its own.
                 translator.RegisterPushAndGetAndUpdate<Vector2>(translator.PushUnityEngineVector2, translator.Get, translator.UpdateUnityEngineVector2);
                 translator.RegisterPushAndGetAndUpdate<Vector3>(translator.PushUnityEngineVector3, translator.Get, translator.UpdateUnityEngineVector3);
                 translator.RegisterPushAndGetAndUpdate<Vector4>(translator.PushUnityEngineVector4, translator.Get, translator.UpdateUnityEngineVector4);

@@ -19,9 +19,9 @@ namespace XLua.CSObjectWrap
 			Utils.BeginObjectRegister(type, L, translator, 0, 3, 1, 1, -1);
 			
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "AddProcessToMainThread", _m_AddProcessToMainThread);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Update", _m_Update);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "CleanUpData", _m_CleanUpData);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "AddProcessToMainThread", _m_AddProcessToMainThread);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Update", _m_Update);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "CleanUpData", _m_CleanUpData);
 			
 			
 			Utils.RegisterFunc(L, Utils.GETTER_IDX, "UpdateCallback", _g_get_UpdateCallback);

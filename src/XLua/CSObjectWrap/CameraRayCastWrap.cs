@@ -18,7 +18,7 @@ namespace XLua.CSObjectWrap
 			Utils.BeginObjectRegister(type, L, translator, 0, 1, 1, 1, -1);
 			
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "SetHitCallBack", _m_SetHitCallBack);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetHitCallBack", _m_SetHitCallBack);
 			
 			
 			Utils.RegisterFunc(L, Utils.GETTER_IDX, "mCamera", _g_get_mCamera);

@@ -1,0 +1,7 @@
+using XLua;
+
+namespace Service
+{
+    [CSharpCallLua]
+    public delegate void NetMessageDelegate(NetCallBackMessage msg);
+}
