@@ -35,6 +35,24 @@ static class TestGame
         return (T)System.Convert.ChangeType(Run(chunk), typeof(T));
     }
 
+    public static void SetGlobal(string name, object value)
+    {
+        ValviRia.Game.LuaCommon.GetLuaValue<XLua.LuaTable>("_G").Set(name, value);
+    }
+
+    /// <summary>An inactive object gets the components, then is activated, as a scene loads.</summary>
+    public static GameObject Active(string name, params System.Type[] components)
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        foreach (System.Type type in components)
+        {
+            go.AddComponent(type);
+        }
+        go.SetActive(true);
+        return go;
+    }
+
     public static void Frames(int count, float deltaTime = 0.02f)
     {
         for (int i = 0; i < count; i++)
