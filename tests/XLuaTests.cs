@@ -58,6 +58,8 @@ public class XLuaTests
         var caught = TestGame.Run("return select(2, pcall(CS.TimerBehaviour.PlayAllWaitTimer, ErrGo))") as string;
         Assert.Contains("inside callback", caught);
 
+        Assert.Contains("rapidjson is not part of this build", TestGame.Run("return select(2, pcall(require, 'rapidjson'))") as string);
+
         var e = Assert.Throws<LuaException>(() => TestGame.Lua.DoString("error('from lua')"));
         Assert.Contains("from lua", e.Message);
     }

@@ -56,7 +56,7 @@ namespace GameServer
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
-            catch (SocketException)
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
             {
                 // The listener was stopped.
             }

@@ -44,7 +44,7 @@ namespace UnityEngine
 
         public override bool Equals(object other)
         {
-            return other is Object o ? this == o : other == null && destroyed;
+            return other is Object o ? ReferenceEquals(this, o) : other == null && destroyed;
         }
 
         public override int GetHashCode()
