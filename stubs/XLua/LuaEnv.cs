@@ -119,10 +119,9 @@ return obj_meta, cls_meta, function(e) return tostring(e) end
         [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
         static int Searcher(IntPtr L)
         {
-            string error;
-            try
+            return ObjectTranslator.Guarded(L, translator =>
             {
-                LuaEnv env = ObjectTranslatorPool.Instance.Find(L).luaEnv;
+                LuaEnv env = translator.luaEnv;
                 string name = LuaAPI.lua_tostring(L, 1);
                 foreach (var loader in env.customLoaders)
                 {
@@ -139,12 +138,7 @@ return obj_meta, cls_meta, function(e) return tostring(e) end
                 }
                 LuaAPI.lua_pushstring(L, "\n\tno custom loader has '" + name + "'");
                 return 1;
-            }
-            catch (Exception e)
-            {
-                error = e.ToString();
-            }
-            return LuaAPI.luaL_error(L, error);
+            });
         }
 
         public object[] DoString(string chunk, string chunkName = "chunk", LuaTable env = null)

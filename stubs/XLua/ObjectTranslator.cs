@@ -540,13 +540,26 @@ namespace XLua
             return ObjectTranslatorPool.Instance.Find(L);
         }
 
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
-        static int ReflIndex(IntPtr L)
+        /// <summary>Runs a function called from Lua; a C# exception becomes a Lua error instead of crossing the native frames.</summary>
+        internal static int Guarded(IntPtr L, Func<ObjectTranslator, int> body)
         {
             string error;
             try
             {
-                ObjectTranslator translator = Find(L);
+                return body(Find(L));
+            }
+            catch (Exception e)
+            {
+                error = (e.InnerException ?? e).ToString();
+            }
+            return LuaAPI.luaL_error(L, error);
+        }
+
+        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        static int ReflIndex(IntPtr L)
+        {
+            return Guarded(L, translator =>
+            {
                 object target = translator.FastGetCSObj(L, 1);
                 bool isStatic = LuaAPI.lua_toboolean(L, 3);
                 if (!isStatic && target is IList list && LuaAPI.lua_type(L, 2) == LuaTypes.LUA_TNUMBER)
@@ -572,21 +585,14 @@ namespace XLua
                         break;
                 }
                 return 1;
-            }
-            catch (Exception e)
-            {
-                error = (e.InnerException ?? e).ToString();
-            }
-            return LuaAPI.luaL_error(L, error);
+            });
         }
 
         [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
         static int ReflNewIndex(IntPtr L)
         {
-            string error;
-            try
+            return Guarded(L, translator =>
             {
-                ObjectTranslator translator = Find(L);
                 object target = translator.FastGetCSObj(L, 1);
                 bool isStatic = LuaAPI.lua_toboolean(L, 4);
                 Type type = isStatic ? (Type)target : target.GetType();
@@ -601,22 +607,15 @@ namespace XLua
                         property.SetValue(isStatic ? null : target, translator.GetObject(L, 3, property.PropertyType), null);
                         return 0;
                 }
-                error = type + " has no writable member " + name;
-            }
-            catch (Exception e)
-            {
-                error = (e.InnerException ?? e).ToString();
-            }
-            return LuaAPI.luaL_error(L, error);
+                throw new MissingMemberException(type + " has no writable member " + name);
+            });
         }
 
         [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
         static int ReflNew(IntPtr L)
         {
-            string error;
-            try
+            return Guarded(L, translator =>
             {
-                ObjectTranslator translator = Find(L);
                 Type type = (Type)translator.FastGetCSObj(L, 1);
                 if (type.IsValueType && LuaAPI.lua_gettop(L) == 1)
                 {
@@ -624,22 +623,15 @@ namespace XLua
                     return 1;
                 }
                 return translator.Invoke(L, type.GetConstructors(), 2, null, type.Name);
-            }
-            catch (Exception e)
-            {
-                error = (e.InnerException ?? e).ToString();
-            }
-            return LuaAPI.luaL_error(L, error);
+            });
         }
 
         /// <summary>Calls a method group or a delegate held by the userdata at 1.</summary>
         [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
         static int CallMeta(IntPtr L)
         {
-            string error;
-            try
+            return Guarded(L, translator =>
             {
-                ObjectTranslator translator = Find(L);
                 object callable = translator.FastGetCSObj(L, 1);
                 if (callable is MethodGroup group)
                 {
@@ -650,13 +642,8 @@ namespace XLua
                 {
                     return translator.Invoke(L, new MethodBase[] { del.GetType().GetMethod("Invoke") }, 2, del, "delegate");
                 }
-                error = "attempt to call " + callable;
-            }
-            catch (Exception e)
-            {
-                error = (e.InnerException ?? e).ToString();
-            }
-            return LuaAPI.luaL_error(L, error);
+                throw new InvalidOperationException("attempt to call " + callable);
+            });
         }
 
         /// <summary>Picks the first overload whose parameters take the Lua arguments, and calls it.</summary>
@@ -770,10 +757,8 @@ namespace XLua
         [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
         static int ImportType(IntPtr L)
         {
-            string error;
-            try
+            return Guarded(L, translator =>
             {
-                ObjectTranslator translator = Find(L);
                 string name = LuaAPI.lua_tostring(L, 1);
                 Type type;
                 if (!translator.importedTypes.TryGetValue(name, out type))
@@ -790,12 +775,7 @@ namespace XLua
                     translator.PushClass(L, type);
                 }
                 return 1;
-            }
-            catch (Exception e)
-            {
-                error = e.ToString();
-            }
-            return LuaAPI.luaL_error(L, error);
+            });
         }
 
         #endregion
