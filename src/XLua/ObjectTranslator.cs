@@ -29,9 +29,9 @@ namespace XLua
                 translator.RegisterPushAndGetAndUpdate<Ray>(translator.PushUnityEngineRay, translator.Get, translator.UpdateUnityEngineRay);
                 translator.RegisterPushAndGetAndUpdate<Bounds>(translator.PushUnityEngineBounds, translator.Get, translator.UpdateUnityEngineBounds);
                 translator.RegisterPushAndGetAndUpdate<Ray2D>(translator.PushUnityEngineRay2D, translator.Get, translator.UpdateUnityEngineRay2D);
-                // From here on every entry is an enum. Each still gets its own Push, Get and
-                // Update trio, so a Lua value read back for that enum comes out typed rather than
-                // boxed.
+                // From here on every entry is an enum. Each still gets its own Push and Update
+                // pair, and the generic Get reads a Lua value back for that enum typed rather
+                // than boxed.
                 translator.RegisterPushAndGetAndUpdate<AudioType>(translator.PushUnityEngineAudioType, translator.Get, translator.UpdateUnityEngineAudioType);
                 translator.RegisterPushAndGetAndUpdate<CameraType>(translator.PushUnityEngineCameraType, translator.Get, translator.UpdateUnityEngineCameraType);
                 translator.RegisterPushAndGetAndUpdate<DeviceType>(translator.PushUnityEngineDeviceType, translator.Get, translator.UpdateUnityEngineDeviceType);
