@@ -40,7 +40,7 @@ public class CommonTool
 
     public static UnityEngine.Object LoadResource(string path, LoadBundleType loadType)
     {
-        return Bundle.AssetBundleLoad.Instance.LoadResource(path, loadType);
+        return Bundle.AssetBundleLoad.Instance.LoadResource(path);
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ namespace Bundle
         /// path is relative to the Resources folder and has no extension; the editor loader takes
         /// it relative to Application.dataPath.
         /// </summary>
-        public UnityEngine.Object LoadResource(string path, LoadBundleType loadType)
+        public UnityEngine.Object LoadResource(string path)
         {
             if (mEditorModelLoadResources != null)
             {
