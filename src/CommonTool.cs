@@ -22,8 +22,9 @@ public class CommonTool
     private const string DateFormat = "yyyy-MM-dd HH:mm:ss";
     private const string LoginTokenKey = "LoginToken";
     private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-    // Emoji: surrogate pairs, the symbol blocks U+2600-U+27BF, and the joiner and selector that glue them.
-    private static readonly Regex EmojiRegex = new Regex(@"[\uD800-\uDBFF][\uDC00-\uDFFF]|[\u2600-\u27BF]|[\u200D\uFE0F]");
+    // Emoji: the emoji planes U+1F000-U+1FAFF, the symbol blocks U+2300-U+23FF, U+2600-U+27BF and U+2B00-U+2BFF,
+    // and the joiner, selector and keycap marks that glue them; all other text stays.
+    private static readonly Regex EmojiRegex = new Regex(@"[\uD83C-\uD83E][\uDC00-\uDFFF]|[\u2300-\u23FF\u2600-\u27BF\u2B00-\u2BFF]|[\u200D\uFE0F\u20E3]");
 
     /// <summary>
     /// The XML document read by InitBaseXmlData.

@@ -18,10 +18,11 @@ public class UtilityTests
                 tool.LuaFormatStr('{0}+{1}', { 'a', 'b' }),
                 tool.SubEmojy('ok\u{1F600}!'),
                 tool.ReturnStrWithoutEmoji('\u{2764}\u{FE0F}fine'),
+                tool.SubEmojy('best\u{2B50}\u{2000B}'),
                 tool.ContainsInvalidSymbol('name_1'),
                 tool.ContainsInvalidSymbol('a-b c'),
             }");
-        Assert.Equal("900150983CD24FB0D6963F7D28E17F72|häj|<x>|a+b|ok!|fine||- ", TestGame.Run("return table.concat(Text, '|')"));
+        Assert.Equal("900150983CD24FB0D6963F7D28E17F72|häj|<x>|a+b|ok!|fine|best\U0002000B||- ", TestGame.Run("return table.concat(Text, '|')"));
     }
 
     [Fact]

@@ -8,7 +8,7 @@ namespace Service
     [LuaCallCSharp(GenFlag.No)]
     public enum NetMsgParseStatus
     {
-        Play,
         Pause,
+        Play,
     }
 }
