@@ -166,6 +166,7 @@ public class LuaRuntimeTests
         ConfigManager config = BaseMonoInstance<ConfigManager>.Instance;
         Assert.Equal("Latin", config.CommonConfigDic[1].EnglishFont);
         Assert.Equal("किताब", config.LanguageConfigDic["Book"]["Hin"]);
+        Assert.Equal("2", config.LanguageConfigDic["Book"]["ID"]);
     }
 
     [Fact]

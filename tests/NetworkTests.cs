@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Threading;
 using GameServer;
 using Service;
+using ValviRia.Game;
 using Xunit;
 
 public class NetworkTests
@@ -85,7 +86,7 @@ public class NetworkTests
         {
             ConnectFromLua(server.Port);
             TestGame.Run("Got = {} GameServerLogic.SetMsgQueueProcess(1) GameServerLogic.RegisterHandler(7, function(body, cmd) table.insert(Got, body .. cmd) end)");
-            network.SetNetWorkParseStatus(NetMsgParseStatus.Pause);
+            TestGame.Run("CS.Service.NetWorkManager.Instance:SetNetWorkParseStatus(0)");
             TestGame.Run("for i = 1, 12 do CS.Service.NetWorkManager.Instance:SendNetMessage(7, 'm' .. i) end");
             Thread.Sleep(500);
             TestGame.Frames(1);
@@ -145,20 +146,20 @@ public class NetworkTests
     public void PackagesRoundTripAndFailTheirChecks()
     {
         NetPackageProcess process = NetPackageProcess.Instance;
-        byte[] body = { 0x10, 0x20, 0x30, 0xff };
-        byte[] packet = null;
-        int length = 0;
-        Assert.True(process.MakePackage(new ProtocolHandler.Head(0x01020304), (byte[])body.Clone(), ref packet, ref length));
-        byte[] sent = new byte[length];
-        Array.Copy(packet, sent, length);
+        TestGame.Run(@"local process = CS.NetPackageProcess.Instance
+            local ok, packet, length = process:MakePackage(CS.ProtocolHandler.Head(0x01020304), '\16\32\48\255', nil, 0)
+            Sent = packet:sub(1, length)
+            Got = { ok, process:OnRecvPackage(Sent, nil, CS.ProtocolHandler.Head()) }");
+        XLua.LuaTable globals = LuaCommon.GetLuaValue<XLua.LuaTable>("_G");
+        XLua.LuaTable got = globals.Get<XLua.LuaTable>("Got");
+        byte[] sent = globals.Get<byte[]>("Sent");
         Assert.Equal(new byte[] { 0, 0, 0, 12 }, new ArraySegment<byte>(sent, 0, 4));
+        Assert.True(got.Get<bool>(1) && got.Get<bool>(2));
+        Assert.Equal(new byte[] { 0x10, 0x20, 0x30, 0xff }, got.Get<byte[]>(3));
+        Assert.Equal(0x01020304, got.Get<ProtocolHandler.Head>(4).msgId);
 
         var head = new ProtocolHandler.Head();
         byte[] received = null;
-        Assert.True(process.OnRecvPackage((byte[])sent.Clone(), ref received, ref head));
-        Assert.Equal(0x01020304, head.msgId);
-        Assert.Equal(body, received);
-
         sent[13] ^= 0x01;
         Assert.False(process.OnRecvPackage(sent, ref received, ref head));
         Assert.False(process.OnRecvPackage(new byte[11], ref received, ref head));

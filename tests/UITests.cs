@@ -32,6 +32,9 @@ public class UITests
             Assert.Equal("\u093F\u0915\u0924\u093E\u092C", label.text);
             label.FallBackText();
             Assert.Equal("किताब", label.text);
+            UIText.SetLanguageKey("Ben");
+            TestGame.Run("Label:SetTextTable('Score', {3, 10})");
+            Assert.Equal("\u09C7\u09B8\u09CD\u0995\u09BE\u09B0 3 / 10", label.text);
 
             UIText.SetLanguageKey("English");
             TestGame.Run("Label:SetTextTable('Score', {'3', '5'})");

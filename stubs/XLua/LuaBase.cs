@@ -95,7 +95,7 @@ namespace XLua
             return value == null ? default(T) : (T)value;
         }
 
-        /// <summary>The entries whose key and value both fit the types, read before any is handed on.</summary>
+        /// <summary>The entries whose key fits its type, each value converted, read before any is handed on.</summary>
         private List<KeyValuePair<object, object>> Entries(Type keyType, Type valueType)
         {
             IntPtr L = luaEnv.rawL;
@@ -106,7 +106,7 @@ namespace XLua
             LuaAPI.lua_pushnil(L);
             while (LuaAPI.lua_next(L, -2) != 0)
             {
-                if (translator.Assignable(L, -2, keyType) && translator.Assignable(L, -1, valueType))
+                if (translator.Assignable(L, -2, keyType))
                 {
                     entries.Add(new KeyValuePair<object, object>(translator.GetObject(L, -2, keyType), translator.GetObject(L, -1, valueType)));
                 }

@@ -36,6 +36,7 @@ namespace XLua
         {
             const string LUADLL = "liblua5.4.so.0";
             public const int LUA_REGISTRYINDEX = -1001000;
+            public const int LUA_RIDX_MAINTHREAD = 1;
             public const int LUA_RIDX_GLOBALS = 2;
             public const int LUA_MULTRET = -1;
 
@@ -71,6 +72,7 @@ namespace XLua
             [DllImport(LUADLL)] public static extern int lua_rawget(IntPtr L, int idx);
             [DllImport(LUADLL)] public static extern void lua_rawset(IntPtr L, int idx);
             [DllImport(LUADLL)] public static extern int lua_rawgeti(IntPtr L, int idx, long n);
+            [DllImport(LUADLL)] public static extern IntPtr lua_tothread(IntPtr L, int idx);
             [DllImport(LUADLL)] public static extern void lua_rawseti(IntPtr L, int idx, long n);
             [DllImport(LUADLL)] public static extern int lua_gettable(IntPtr L, int idx);
             [DllImport(LUADLL)] public static extern void lua_settable(IntPtr L, int idx);

@@ -318,7 +318,7 @@ namespace XLua
                 case LuaTypes.LUA_TNONE:
                     return !type.IsValueType || Nullable.GetUnderlyingType(type) != null;
                 case LuaTypes.LUA_TNUMBER:
-                    return type == typeof(object) || IsNumber(Nullable.GetUnderlyingType(type) ?? type) || type.IsEnum;
+                    return type == typeof(object) || type == typeof(string) || IsNumber(Nullable.GetUnderlyingType(type) ?? type) || type.IsEnum;
                 case LuaTypes.LUA_TSTRING:
                     return type == typeof(object) || type == typeof(string) || type == typeof(byte[]);
                 case LuaTypes.LUA_TBOOLEAN:
@@ -366,7 +366,11 @@ namespace XLua
             }
             if (type == typeof(string))
             {
-                return LuaAPI.lua_tostring(L, index);
+                // lua_tostring turns a number into its text in place, so a copy is read and a table key is left as it is.
+                LuaAPI.lua_pushvalue(L, index);
+                string text = LuaAPI.lua_tostring(L, -1);
+                LuaAPI.lua_pop(L, 1);
+                return text;
             }
             if (type == typeof(byte[]) && luaType == LuaTypes.LUA_TSTRING)
             {
@@ -399,7 +403,7 @@ namespace XLua
             {
                 return TableToType(L, index, type);
             }
-            return ToObject(L, index, luaType);
+            return IsCallLuaInterface(type) ? null : ToObject(L, index, luaType);
         }
 
         private object ToObject(IntPtr L, int index, LuaTypes luaType)
@@ -603,7 +607,7 @@ namespace XLua
                     case FieldInfo field:
                         field.SetValue(isStatic ? null : target, translator.GetObject(L, 3, field.FieldType));
                         return 0;
-                    case PropertyInfo property when property.CanWrite:
+                    case PropertyInfo property when property.GetSetMethod() != null:
                         property.SetValue(isStatic ? null : target, translator.GetObject(L, 3, property.PropertyType), null);
                         return 0;
                 }
@@ -664,12 +668,22 @@ namespace XLua
                     return 1;
                 }
                 object result = method.Invoke(target, args);
-                if (((MethodInfo)method).ReturnType == typeof(void))
+                int pushed = 0;
+                if (((MethodInfo)method).ReturnType != typeof(void))
                 {
-                    return 0;
+                    PushAny(L, result);
+                    pushed++;
                 }
-                PushAny(L, result);
-                return 1;
+                // ref and out parameters follow the return value, in parameter order.
+                for (int i = 0; i < parameters.Length; i++)
+                {
+                    if (parameters[i].ParameterType.IsByRef)
+                    {
+                        PushAny(L, args[i]);
+                        pushed++;
+                    }
+                }
+                return pushed;
             }
             throw new ArgumentException("invalid arguments to " + name);
         }
@@ -684,7 +698,7 @@ namespace XLua
             }
             for (int i = 0; i < fixedCount; i++)
             {
-                if (i >= count ? !parameters[i].IsOptional : !Assignable(L, argStart + i, parameters[i].ParameterType))
+                if (i >= count ? !parameters[i].IsOptional && !parameters[i].IsOut : !Assignable(L, argStart + i, parameters[i].ParameterType))
                 {
                     return null;
                 }
@@ -700,7 +714,7 @@ namespace XLua
             object[] args = new object[parameters.Length];
             for (int i = 0; i < fixedCount; i++)
             {
-                args[i] = i < count ? GetObject(L, argStart + i, parameters[i].ParameterType) : parameters[i].DefaultValue;
+                args[i] = i < count ? GetObject(L, argStart + i, parameters[i].ParameterType) : parameters[i].IsOut ? null : parameters[i].DefaultValue;
             }
             if (hasParams)
             {

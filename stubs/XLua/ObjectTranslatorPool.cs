@@ -1,6 +1,7 @@
 // Stand-in for xLua's ObjectTranslatorPool: finds the translator of a Lua state.
 using System;
 using System.Collections.Generic;
+using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua
 {
@@ -9,31 +10,31 @@ namespace XLua
         public static ObjectTranslatorPool Instance = new ObjectTranslatorPool();
 
         private readonly Dictionary<IntPtr, ObjectTranslator> translators = new Dictionary<IntPtr, ObjectTranslator>();
-        private ObjectTranslator last;
 
         public void Add(IntPtr L, ObjectTranslator translator)
         {
             translators[L] = translator;
-            last = translator;
         }
 
         public void Remove(IntPtr L)
         {
-            if (translators.TryGetValue(L, out var translator) && last == translator)
-            {
-                last = null;
-            }
             translators.Remove(L);
         }
 
         /// <summary>
-        /// A coroutine runs on a state of its own, so a state that is not a main state belongs to
-        /// the newest environment.
+        /// A coroutine runs on a state of its own, which belongs to the environment of the main
+        /// state its registry holds.
         /// </summary>
         public ObjectTranslator Find(IntPtr L)
         {
             ObjectTranslator translator;
-            return translators.TryGetValue(L, out translator) ? translator : last;
+            if (!translators.TryGetValue(L, out translator))
+            {
+                LuaAPI.lua_rawgeti(L, LuaAPI.LUA_REGISTRYINDEX, LuaAPI.LUA_RIDX_MAINTHREAD);
+                translators.TryGetValue(LuaAPI.lua_tothread(L, -1), out translator);
+                LuaAPI.lua_pop(L, 1);
+            }
+            return translator;
         }
     }
 }
