@@ -51,10 +51,29 @@ public class StoreTests
         Assert.Equal("false,true,2,true,false,false,false", TestGame.Run(
             "return table.concat({ tostring(Buys.beforeInit), tostring(Buys.init), Buys.count, tostring(Buys.gem), tostring(Buys.unpaid), tostring(Buys.whilePending), tostring(Buys.unknown) }, ',')"));
 
-        UnityPurchasing.PayNextPurchaseForTest("receipt-1");
-        TestGame.Run("CS.ValviRia.Game.PurchaserUtils.Buy('vip', function(ok, receipt) Buys.paid = tostring(ok) .. ' ' .. receipt end)");
-        Assert.Equal("true receipt-1", TestGame.Run("return Buys.paid"));
-        TestGame.Run("CS.ValviRia.Game.PurchaserUtils.Buy('vip', function(ok) Buys.next = ok end)");
-        Assert.Equal(false, TestGame.Run("return Buys.next"));
+        UnityPurchasing.paymentForTest = new PaysOnce { receipt = "receipt-1" };
+        try
+        {
+            TestGame.Run("CS.ValviRia.Game.PurchaserUtils.Buy('vip', function(ok, receipt) Buys.paid = tostring(ok) .. ' ' .. receipt end)");
+            Assert.Equal("true receipt-1", TestGame.Run("return Buys.paid"));
+            TestGame.Run("CS.ValviRia.Game.PurchaserUtils.Buy('vip', function(ok) Buys.next = ok end)");
+            Assert.Equal(false, TestGame.Run("return Buys.next"));
+        }
+        finally
+        {
+            UnityPurchasing.paymentForTest = null;
+        }
+    }
+
+    private class PaysOnce : IPaymentForTest
+    {
+        public string receipt;
+
+        public string Pay(Product product)
+        {
+            string paid = receipt;
+            receipt = null;
+            return paid;
+        }
     }
 }

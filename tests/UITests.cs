@@ -126,9 +126,9 @@ public class UITests
             return result;
         }
         var grey = new Color(0.5f, 0.5f, 0.5f);
-        Assert.Equal(new[] { 0f, 0.5f, 0f, 0.5f }, Channel(TextType.Horizontal, Blend.Multiply, grey));
-        Assert.Equal(new[] { 0.5f, 0.5f, 1.5f, 1.5f }, Channel(TextType.Vertical, Blend.Add, grey));
-        Assert.Equal(new[] { 0f, 1f, 0f, 1f }, Channel(TextType.Horizontal, Blend.Override, grey));
+        Assert.Equal(new[] { 0f, 128, 0, 128 }, Channel(TextType.Horizontal, Blend.Multiply, grey));
+        Assert.Equal(new[] { 128f, 128, 255, 255 }, Channel(TextType.Vertical, Blend.Add, grey));
+        Assert.Equal(new[] { 0f, 255, 0, 255 }, Channel(TextType.Horizontal, Blend.Override, grey));
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 // Stand-in for Unity IAP (a billing service, not rebuilt): initialisation answers with the
-// configured products, and every purchase answers unpaid through OnPurchaseFailed. Only a test's
-// own call to PayNextPurchaseForTest makes the next purchase paid.
+// configured products, and every purchase answers unpaid through OnPurchaseFailed. Only a payment
+// object of a type that the test project alone defines can make a purchase paid, so in the host
+// every purchase answers unpaid.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -117,15 +118,16 @@ namespace UnityEngine.Purchasing
         }
     }
 
+    /// <summary>Answers a purchase with the receipt of a paid one, or null; only a test class implements it.</summary>
+    internal interface IPaymentForTest
+    {
+        string Pay(Product product);
+    }
+
     public static class UnityPurchasing
     {
-        private static string paidReceipt;
-
-        /// <summary>Test use only (internal, so Lua cannot reach it): the next purchase is paid with this receipt.</summary>
-        internal static void PayNextPurchaseForTest(string receipt)
-        {
-            paidReceipt = receipt;
-        }
+        /// <summary>Test use only: without it every purchase answers unpaid.</summary>
+        internal static IPaymentForTest paymentForTest;
 
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
@@ -147,8 +149,7 @@ namespace UnityEngine.Purchasing
 
             public void InitiatePurchase(Product product)
             {
-                string receipt = paidReceipt;
-                paidReceipt = null;
+                string receipt = paymentForTest == null ? null : paymentForTest.Pay(product);
                 if (receipt == null)
                 {
                     listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);

@@ -138,6 +138,27 @@ namespace UnityEngine
         public override string ToString() { return "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")"; }
     }
 
+    /// <summary>A colour of bytes; from a Color each channel is clamped to 0..1 and stored as a byte.</summary>
+    public struct Color32
+    {
+        public byte r, g, b, a;
+
+        public static implicit operator Color32(Color c)
+        {
+            return new Color32 { r = ToByte(c.r), g = ToByte(c.g), b = ToByte(c.b), a = ToByte(c.a) };
+        }
+
+        public static implicit operator Color(Color32 c)
+        {
+            return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f);
+        }
+
+        private static byte ToByte(float value)
+        {
+            return (byte)Math.Round(Mathf.Clamp01(value) * 255f);
+        }
+    }
+
     public struct Rect
     {
         public float x, y, width, height;

@@ -132,6 +132,14 @@ namespace UnityEngine
         /// <summary>On an active object the component wakes at once; on an inactive one it waits for SetActive(true).</summary>
         public Component AddComponent(Type type)
         {
+            // The components the new one requires come first, so they are there for its Awake.
+            foreach (RequireComponent require in type.GetCustomAttributes(typeof(RequireComponent), true))
+            {
+                if (GetComponent(require.m_Type0) == null)
+                {
+                    AddComponent(require.m_Type0);
+                }
+            }
             var component = (Component)Activator.CreateInstance(type, true);
             component.gameObject = this;
             components.Add(component);
@@ -383,7 +391,19 @@ namespace UnityEngine
             while (routines.Count > 0)
             {
                 IEnumerator top = routines.Peek();
-                if (!top.MoveNext())
+                bool more;
+                try
+                {
+                    more = top.MoveNext();
+                }
+                catch (Exception e)
+                {
+                    // An exception ends this coroutine only, as the engine logs it and runs on.
+                    Debug.LogError(e);
+                    routines.Clear();
+                    break;
+                }
+                if (!more)
                 {
                     routines.Pop();
                     continue;

@@ -140,7 +140,7 @@ namespace UnityEngine.UI
     public struct UIVertex
     {
         public Vector3 position;
-        public Color color;
+        public Color32 color;
     }
 
     public class VertexHelper
