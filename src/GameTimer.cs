@@ -105,6 +105,7 @@ public class GameTimer: BaseMonoInstance<GameTimer>
                 //执行完所有次数，自动注销
                 if (timer.RepeatCount != 0 && timer.CurrCount == timer.RepeatCount) {
                     UnRegister(timer.Name);
+                    continue;
                 }
                 timer.Handler();
             }

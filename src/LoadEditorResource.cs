@@ -84,9 +84,8 @@ public static class LoadEditorResource
 
                 string fileName = files[i].Name;
                 string extension = Path.GetExtension(fileName);
-                // This is a substring match, so "hero" also matches "hero_big.png". The last
-                // matching file in enumeration order wins.
-                if (fileName.ToLower().Contains(lowerPath))
+                // The name without its extension must match, as the cached lookups do.
+                if (Path.GetFileNameWithoutExtension(fileName).ToLower() == lowerPath)
                 {
                     result = extension;
                 }

@@ -13,7 +13,7 @@ public class LuaComponentWithUpdate : LuaComponent
             return;
         IsRun = true;
         object[] objs = BaseMonoInstance<LuaManager>.Instance.DoFile(luaFile, IsLoadWithGameType);
-        if (objs != null && objs.Length >= 1)
+        if (objs != null && objs.Length >= 1 && objs[0] is LuaTable)
         {
             LuaModule = objs[0] as LuaTable;
             mGo = gameObject;

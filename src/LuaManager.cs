@@ -79,14 +79,14 @@ public class LuaManager : BaseMonoInstance<LuaManager>
         {
             int beginIndex = resCode.IndexOf(StartIgnoreCode);
             int endIndex = 0;
-            if (beginIndex > 0)
+            if (beginIndex >= 0)
             {
                 // The search starts at beginIndex, so each START is paired with the first END
                 // after it.
                 endIndex = resCode.IndexOf(EndIgnoreCode, beginIndex);
             }
 
-            if (beginIndex > 0 && endIndex > 0)
+            if (beginIndex >= 0 && endIndex > 0)
             {
                 string curCode = resCode.Substring(beginIndex, endIndex - beginIndex + EndIgnoreCode.Length);
                 resCode = resCode.Replace(curCode, string.Empty);

@@ -147,8 +147,8 @@ public class UIText : Text
         var result = key;
         if (BaseMonoInstance<ConfigManager>.Instance.LanguageConfigDic.TryGetValue(key, out var value))
         {
-            // A missing language entry sets result to null, not the key.
-            value.TryGetValue(type, out result);
+            // A missing language entry keeps the key.
+            result = value.TryGetValue(type, out var text) ? text : key;
         }
         return result;
     }
@@ -157,7 +157,7 @@ public class UIText : Text
         string result = str;
         if (BaseMonoInstance<ConfigManager>.Instance.LanguageConfigDic.TryGetValue(result, out var value))
         {
-            value.TryGetValue(LanguageType.ToString(), out result);
+            result = value.TryGetValue(LanguageType.ToString(), out var text) ? text : str;
         }
         // The font is switched on every text refresh, not only when the language changes.
         ChangedFont();

@@ -152,6 +152,10 @@ public class LuaRuntimeTests
         Assert.Equal("found", LuaCommon.GetLuaValue<string>("Deep.path.value"));
         Assert.Equal(LuaCommon.GetRandomNum(7, 0, 1000), LuaCommon.GetRandomNum(7, 0, 1000));
         Assert.Equal("a-1", LuaCommon.SubString("{0}-{1}", "a", 1));
+        for (int i = 0; i < 100; i++)
+        {
+            Assert.InRange(LuaCommon.GetRandomCircle(2, 5).magnitude, 1.999f, 5.001f);
+        }
         var prefab = new GameObject("prefab");
         GameObject copy = LuaCommon.NewGameObject(prefab);
         Assert.Equal("prefab(Clone)", copy.name);

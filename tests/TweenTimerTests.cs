@@ -105,7 +105,9 @@ public class TweenTimerTests
             local timer = CS.GameTimer.Instance
             Registered = timer:Register('tick', 40, 3, true, 'p', function(p, count, elapsed) table.insert(Ticks, p .. count .. ':' .. elapsed) end)
             Again = timer:Register('tick', 40, 3, false, 'q', function() end)
-            Empty = timer:Register('', 40, 3, false, 'e', function() end)");
+            Empty = timer:Register('', 40, 3, false, 'e', function() end)
+            Fast = 0
+            timer:Register('fast', 10, 2, false, 'f', function() Fast = Fast + 1 end)");
         Assert.Equal(true, TestGame.Run("return Registered"));
         Assert.Equal(false, TestGame.Run("return Again"));
         Assert.Equal(false, TestGame.Run("return Empty"));
@@ -113,6 +115,7 @@ public class TweenTimerTests
         TestGame.Frames(10, 0.02f);
         Assert.Equal("p0:0,p1:40.0,p2:40.0,p3:40.0", TestGame.Run("return table.concat(Ticks, ',')"));
         Assert.False(BaseMonoInstance<GameTimer>.Instance.Contains("tick"));
+        Assert.Equal(2, TestGame.Run<int>("return Fast"));
     }
 
     [Fact]

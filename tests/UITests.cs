@@ -42,9 +42,16 @@ public class UITests
             Assert.Equal(12 * 14 * 0.5f, label.GetPreferredWidth(), 3);
             label.SetText("No such key");
             Assert.Equal("No such key", label.text);
+
+            BaseMonoInstance<ConfigManager>.Instance.LanguageConfigDic["Draft"] = new Dictionary<string, string> { { "Key", "Draft" }, { "English", "Draft" } };
+            UIText.SetLanguageKey("Hin");
+            label.SetText("Draft");
+            Assert.Equal("Draft", label.text);
+            Assert.Equal("Draft", UIText.GetLanguageStr("Draft", "Hin"));
         }
         finally
         {
+            BaseMonoInstance<ConfigManager>.Instance.LanguageConfigDic.Remove("Draft");
             UIText.SetLanguageKey("English");
         }
     }

@@ -106,7 +106,10 @@ public class UtilityTests
         try
         {
             File.WriteAllText(path, "abc");
-            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", MD5Utils.EncodeFile(path));
+            using (File.OpenRead(path))
+            {
+                Assert.Equal("900150983cd24fb0d6963f7d28e17f72", MD5Utils.EncodeFile(path));
+            }
         }
         finally
         {

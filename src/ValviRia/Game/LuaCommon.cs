@@ -75,9 +75,8 @@ namespace ValviRia.Game
         /// <returns>返回一个Vector2的新值</returns>
         public static Vector2 GetRandomCircle(float x, float y)
         {
-            // The length is anywhere from 0 up to a radius drawn from [x, y]. For example, x=2 and
-            // y=5 can still give a point 0.5 from the centre.
-            var point = UnityEngine.Random.insideUnitCircle * UnityEngine.Random.RandomRange(x, y);
+            // A random direction with a length drawn from [x, y].
+            var point = UnityEngine.Random.insideUnitCircle.normalized * UnityEngine.Random.RandomRange(x, y);
             return point;
         }
 

@@ -29,8 +29,7 @@ namespace ValviRia.Game
         {
             try
             {
-                // The file stays open if hashing throws, because Close is skipped on that path.
-                FileStream file = new FileStream(filePath, System.IO.FileMode.Open);
+                using FileStream file = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 file.Close();
