@@ -38,7 +38,7 @@ public class GameTimer: BaseMonoInstance<GameTimer>
     /// check, so it fires even when registration then fails. A repeatCount of 0 repeats until
     /// UnRegister.
     /// </summary>
-    public new bool Register(string name, float ms, int repeatCount, bool IsInvokeAtFirst,
+    public bool Register(string name, float ms, int repeatCount, bool IsInvokeAtFirst,
         object param, LuaFunction callback)
     {
         if (string.IsNullOrEmpty(name)) {
@@ -86,7 +86,7 @@ public class GameTimer: BaseMonoInstance<GameTimer>
     /// <summary>
     /// Update this instance.
     /// </summary>
-    public new void FixedUpdate()
+    public void FixedUpdate()
     {
         if (m_listKey == null || m_listKey.Count == 0) {
             return;
