@@ -8,6 +8,6 @@ public class GameStart : MonoBehaviour
     void Awake()
     {
         LoadEditorResource.InitResourcesLoadPath();
-        LuaManager luaManager = BaseMonoInstance<LuaManager>.Instance;
+        _ = BaseMonoInstance<LuaManager>.Instance;
     }
 }

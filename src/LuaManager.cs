@@ -62,8 +62,7 @@ public class LuaManager : BaseMonoInstance<LuaManager>
         }
         else
         {
-            byte[] _BytesData = System.Text.Encoding.UTF8.GetBytes(fileData);
-            return _BytesData;
+            return System.Text.Encoding.UTF8.GetBytes(fileData);
         }
         return null;
     }

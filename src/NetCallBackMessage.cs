@@ -117,8 +117,7 @@ public struct cSocketData
         int key = count;
         for (int i=2; i< _data.Length-1;i++)
         {
-            byte temp = _data[i];
-            key = key ^ (int)temp;
+            key = key ^ _data[i];
         }
         return (byte)key;
     }

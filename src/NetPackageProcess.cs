@@ -101,13 +101,11 @@ public class NetPackageProcess : BaseInstance<NetPackageProcess>
     public byte MapSendByte(byte cbData)
     {
         // The byte value indexes the 256-entry table, so every value has a mapping.
-        byte cbMap = NetPackageProcess.m_SendByteMap[(int)cbData];
-        return cbMap;
+        return NetPackageProcess.m_SendByteMap[cbData];
     }
     public byte MapRecvByte(byte cbData)
     {
-        byte cbMap = NetPackageProcess.m_RecvByteMap[(int)cbData];
-        return cbMap;
+        return NetPackageProcess.m_RecvByteMap[cbData];
     }
     //发送字节映射表
     public static byte[] m_SendByteMap = new byte[256]

@@ -99,8 +99,7 @@ namespace Service
         {   
             // msgID becomes the 2-byte cmd of the frame; the key byte stays unset until
             // EncriptDataByMsgCount is called.
-            cSocketData data2 = new cSocketData(msgID,buffer);
-            mTcpProcess.AddMsgToSend(data2);
+            mTcpProcess.AddMsgToSend(new cSocketData(msgID,buffer));
         }
 
         /// <summary>

@@ -159,11 +159,9 @@ namespace ValviRia.Game
                 callback.Call(state_failed_logged_in);
                 return;
             }
-            string message_string = message;
-            string titl_string = title;
             // Only message and title are set; recipients, filters and data are left empty. A
             // cancelled dialog counts as failure just like an error.
-            FB.AppRequest(message_string, null, null, null, null, string.Empty, titl_string, (result) =>
+            FB.AppRequest(message, null, null, null, null, string.Empty, title, (result) =>
             {
                 if (!result.Cancelled && string.IsNullOrEmpty(result.Error))
                 {
