@@ -39,12 +39,12 @@ public class CallByMainThird : BaseMonoInstance<CallByMainThird>
         // the same loop. UpdateCallback runs once per frame after the queue.
         while(CallMainAction.Count > 0)
         {
-            CallBackFun temp;
+            CallBackFun call;
             lock (CallMainAction)
             {
-                temp = CallMainAction.Dequeue();
+                call = CallMainAction.Dequeue();
             }
-            temp();
+            call();
         }
 
         if( UpdateCallback != null)

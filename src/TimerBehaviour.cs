@@ -115,17 +115,17 @@ public class TimerBehaviour : MonoBehaviour
                     continue;
                 }
 
-                TimerItem tt = mTimberItemGroup[i];
+                TimerItem item = mTimberItemGroup[i];
                 bool isinvoke = false;
                 bool remove = false;
-                tt.Tick(ref isinvoke, ref remove);
+                item.Tick(ref isinvoke, ref remove);
                 if (remove)
                 {
                     mTimberItemGroup.RemoveAt(i);
                 }
                 if (isinvoke)
                 {
-                    mActiveItemGroup.Add(tt);
+                    mActiveItemGroup.Add(item);
                 }
             }
 

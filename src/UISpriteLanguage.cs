@@ -32,35 +32,35 @@ public class UISpriteLanguage : MonoBehaviour
     }
     private void SetImage()
     {
-        Sprite temp = null;
+        Sprite sprite = null;
         // The keys must match the language strings set through UIText.SetLanguageKey.
         switch (UIText.LanguageType)
         {
             case "English":
-                temp = English;
+                sprite = English;
                 break;
             case "Ben":
-                temp = Ben;
+                sprite = Ben;
                 break;
             case "Guj":
-                temp = Guj;
+                sprite = Guj;
                 break;
             case "Hin":
-                temp = Hin;
+                sprite = Hin;
                 break;
             case "Mar":
-                temp = Mar;
+                sprite = Mar;
                 break;
             case "Tel":
-                temp = Tel;
+                sprite = Tel;
                 break;
             default:
                 break;
         }
         // An unknown language or an unassigned sprite keeps the current sprite.
-        if (temp != null)
+        if (sprite != null)
         {
-            mLanguageImage.sprite = temp;
+            mLanguageImage.sprite = sprite;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace ValviRia.Game
         public Image mImage;
         public Sprite[]  mImageGroup;
 
-        float tempF;
+        float frameProgress;
         float TimeCount = 1;
         int EndIndex;
 
@@ -40,10 +40,10 @@ namespace ValviRia.Game
             TimeCount -= Time.deltaTime;
             // mSpeed is frames per second; with 4, a frame advances every 0.25 s. The leftover
             // time is dropped on each advance.
-            tempF += Time.deltaTime * mSpeed;
-            if (tempF >= 1)
+            frameProgress += Time.deltaTime * mSpeed;
+            if (frameProgress >= 1)
             {
-                tempF = 0;
+                frameProgress = 0;
                 currentIndex++;
                 // Wraps back to the first sprite after the last one.
                 currentIndex = currentIndex >= mImageGroup.Length ? 0 : currentIndex;
